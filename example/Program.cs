@@ -12,6 +12,7 @@ string line;
 while (!Host.HasQuit && (line = Console.ReadLine()) != null)
 {
     var word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+    var shown = Camera.main;
     if (word.Length == 3 && word[0] == "click" && float.TryParse(word[1], out var x) && float.TryParse(word[2], out var y))
     {
         Host.Click(x, y);
@@ -28,6 +29,10 @@ while (!Host.HasQuit && (line = Console.ReadLine()) != null)
     {
         Console.WriteLine("type: click X Y, esc or wait S");
         continue;
+    }
+    if (Camera.main != shown && !Host.HasQuit)
+    {
+        Host.Frame(); // a scene loaded in the last frame is drawn once its scripts have started
     }
     Print();
 }

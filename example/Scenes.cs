@@ -25,9 +25,22 @@ public static class Scenes
         }
         else
         {
-            Make("Main Camera", 0, 0, -10).AddComponent<Camera>();
-            System.Console.WriteLine($"scene {level} is not in this example");
+            NotHere(level);
         }
+    }
+
+    // A level that is not in the example: a note and a way back to the menu, by click or by Escape.
+    static void NotHere(int level)
+    {
+        var camera = Make("Main Camera", 0, 0, -10);
+        camera.AddComponent<Camera>();
+        Text("Note", 0, 1, $"Level {level} is not in this example");
+        var back = Clickable("Back", 0, -3, 0, "Back", 1.6f, 0.8f).AddComponent<ButtonClickScript>();
+        back.LevelLoad = 0;
+        back.Click = Sound("click", 0.2f);
+        back.ClickedSprite = Art("Back_Clicked");
+        back.Prec = true;
+        back.Camera_Transform = camera.transform;
     }
 
     static Sprite Art(string name)
