@@ -245,15 +245,17 @@ public static class Scenes
         cable.Linked_Audio = Sound("linked", 0.5f);
         var collisions = made.AddComponent<CableCollisions>();
         collisions.Cable_Object = made;
-        collisions.texture_Select_A = Art("Cable_Select_A");
-        collisions.texture_Notselect_A = Art("Cable_Notselect_A");
-        collisions.texture_Linked_A = Art("Cable_Linked_A");
-        collisions.texture_Placed_A = Art("Cable_Placed_A");
-        collisions.texture_Select_B = Art("Cable_Select_B");
-        collisions.texture_Notselect_B = Art("Cable_Notselect_B");
-        collisions.texture_Linked_B = Art("Cable_Linked_B");
-        collisions.texture_Placed_B = Art("Cable_Placed_B");
+        CableArt(collisions);
         return made;
+    }
+
+    // CableCollisions and Selected hold the cables' eight sprites in fields of the same names.
+    static void CableArt(MonoBehaviour script)
+    {
+        foreach (var field in script.GetType().GetFields().Where(f => f.Name.StartsWith("texture_")))
+        {
+            field.SetValue(script, Art("Cable_" + field.Name.Substring("texture_".Length)));
+        }
     }
 
     static GameObject Bulb(int cell, GameObject lv)
@@ -379,14 +381,7 @@ public static class Scenes
         selected.cable = cables.ToArray();
         selected.Size = cables.Count;
         selected.Left = moves;
-        selected.texture_Select_A = Art("Cable_Select_A");
-        selected.texture_Notselect_A = Art("Cable_Notselect_A");
-        selected.texture_Linked_A = Art("Cable_Linked_A");
-        selected.texture_Placed_A = Art("Cable_Placed_A");
-        selected.texture_Select_B = Art("Cable_Select_B");
-        selected.texture_Notselect_B = Art("Cable_Notselect_B");
-        selected.texture_Linked_B = Art("Cable_Linked_B");
-        selected.texture_Placed_B = Art("Cable_Placed_B");
+        CableArt(selected);
 
         // The lose panel: its panel, six animations, replay and menu.
         var perdu = new List<GameObject> { Make("Perdu", 0, 0.5f, -2, "Perdu") };

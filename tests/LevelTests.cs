@@ -186,11 +186,7 @@ public class LevelTests : Game
     [Fact]
     public void NoMovesLeftWithEveryCablePlacedIsNoLoss()
     {
-        Open(1);
-        Place(1, 46);
-        Place(1, 47);
-        Place(1, 8);
-        Place(2, 13);
+        Win(1, 46, 47);
         Wait(2);
         Assert.Equal("Moves:0", Of<TextMesh>("Moves").text);
         Assert.False(Shown("Perdu"));
@@ -220,18 +216,21 @@ public class LevelTests : Game
     [Fact]
     public void TimerStandsStillOnceWon()
     {
-        Open(16);
-        Place(1, 8);
-        Place(2, 13);
+        Win(16);
         Wait(10);
         Assert.Equal("30s", Of<TextMesh>("Timer").text);
         Assert.Equal(30, PlayerPrefs.GetInt("16"));
         Assert.True(Shown("Star3"));
     }
 
-    static void Win(int level)
+    // Level 1's layout: cable 1 first to the wrong cells given, then both cables to their cells.
+    static void Win(int level, params int[] wrongCells)
     {
         Open(level);
+        foreach (var cell in wrongCells)
+        {
+            Place(1, cell);
+        }
         Place(1, 8);
         Place(2, 13);
         Wait(0.1f);
@@ -263,10 +262,7 @@ public class LevelTests : Game
     {
         PlayerPrefs.SetInt("Levels", 5);
         PlayerPrefs.SetInt("5", 1);
-        Open(5);
-        Place(1, 47);
-        Place(1, 8);
-        Place(2, 13);
+        Win(5, 47);
         Wait(5);
         Assert.Equal(6, PlayerPrefs.GetInt("Levels"));
         Assert.True(Shown("Star2"));
@@ -277,11 +273,7 @@ public class LevelTests : Game
         Assert.Equal(6, PlayerPrefs.GetInt("Levels"));
         Assert.Equal(3, PlayerPrefs.GetInt("1"));
 
-        Open(5);
-        Place(1, 47);
-        Place(1, 48);
-        Place(1, 8);
-        Place(2, 13);
+        Win(5, 47, 48);
         Wait(5);
         Assert.Equal(1, PlayerPrefs.GetInt("5"));
         Assert.True(Shown("Star1"));

@@ -10,7 +10,8 @@ namespace UnityEngine
     public static class Host
     {
         // One frame is a fixed step of game time.
-        public const float FrameTime = 1f / 50;
+        public const int FramesPerSecond = 50;
+        public const float FrameTime = 1f / FramesPerSecond;
 
         // Makes scene i; called when a level is opened or loaded.
         public static Action<int> SceneBuilder;
@@ -41,7 +42,7 @@ namespace UnityEngine
         internal static bool escape;
         internal static int? load;
 
-        internal static double Now { get { return frame * (double)FrameTime; } }
+        internal static double Now { get { return (double)frame / FramesPerSecond; } }
 
         static bool Due(double time)
         {
@@ -159,7 +160,7 @@ namespace UnityEngine
             routine.due = Now + (wait != null ? wait.seconds : FrameTime / 2);
         }
 
-        static IEnumerable<Collider2D> Colliders()
+        static List<Collider2D> Colliders()
         {
             return objects.SelectMany(o => o.components).OfType<Collider2D>().Where(c => c.enabled).ToList();
         }
@@ -167,7 +168,7 @@ namespace UnityEngine
         // Two enabled colliders on different objects touch when their boxes overlap.
         static void Triggers()
         {
-            var colliders = Colliders().ToList();
+            var colliders = Colliders();
             var now = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < colliders.Count; i++)
             {
