@@ -11,7 +11,7 @@ public static class Scenes
     static readonly float[] Rows = { 3.7615f, 2.9185f, 2.0755f, 1.2325f, 0.3895f, -0.4535f, -1.2965f, -2.1395f, -2.9825f, -3.8255f };
 
     // The levels on the menu's level page; 16 counts time.
-    public static readonly int[] Levels = { 1, 2, 3, 4, 5, 16 };
+    static readonly int[] Levels = { 1, 2, 3, 4, 5, 16 };
 
     public static void Build(int level)
     {
