@@ -65,14 +65,10 @@ namespace UnityEngine
 
         public Transform transform { get { return gameObject.transform; } }
 
-        public string tag { get { return gameObject.tag; } }
-
         public T GetComponent<T>()
         {
             return gameObject.GetComponent<T>();
         }
-
-        public Renderer renderer { get { return gameObject.renderer; } }
 
         public AudioSource audio { get { return gameObject.audio; } }
     }
