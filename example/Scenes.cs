@@ -267,6 +267,15 @@ public static class Scenes
         return bulb;
     }
 
+    // A controller in cell 13, tagged, named and drawn as what it is, with the animator it switches on.
+    static GameObject Controller(string kind)
+    {
+        var controller = Piece(kind, 13, kind);
+        controller.tag = kind;
+        controller.AddComponent<Animator>();
+        return controller;
+    }
+
     // A controller's bomb, with its five boom animations and the smoke.
     static void Bomb(GameObject controller, bool isOut, GameObject moves)
     {
@@ -311,9 +320,7 @@ public static class Scenes
             // Reactor, cable, controller with its bomb, cable, bulb.
             cables.Add(Cable(1, "A", 8, camera));
             cables.Add(Cable(2, "A", 18, camera));
-            var controller = Piece("Controller", 13, "Controller");
-            controller.tag = "Controller";
-            controller.AddComponent<Animator>();
+            var controller = Controller("Controller");
             var script = controller.AddComponent<ControllerScript>();
             script.Controller = controller;
             script.ControllerOn = Sound("controller", 0.5f);
@@ -328,9 +335,7 @@ public static class Scenes
             var plates = new[] { Piece("PlateLeft", 1, "Plate"), Piece("PlateRight", 5, "Plate") };
             plates[0].AddComponent<ControllerTwoIn>();
             plates[1].AddComponent<ControllerTwoIn>();
-            var output = Piece("Out", 13, "Out");
-            output.tag = "Out";
-            output.AddComponent<Animator>();
+            var output = Controller("Out");
             var script = output.AddComponent<ControllerOut>();
             script.Controller = output;
             script.ControllerObject1 = plates[0];
