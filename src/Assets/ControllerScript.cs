@@ -34,9 +34,10 @@ public class ControllerScript : MonoBehaviour {
             }
         }
 
-        if (other.gameObject.tag == "Reactor")
+        if (other.gameObject.tag == "Reactor" && x == 0 && !boom)
         {
            StartCoroutine(SlowAction());
+           x = 1;
         }
     }
 

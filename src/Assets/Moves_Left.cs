@@ -155,7 +155,7 @@ public class Moves_Left : MonoBehaviour {
 
 
         if (TimeOn) {
-            if (Timer.TimeInt == 0 && z == 0 || Ampoule_Collision.Win)
+            if ((Timer.TimeInt == 0 && z == 0) || (Ampoule_Collision.Win && !Timer.TimeOff))
             {
                 this.audio.Stop();
                 Timer.TimeOff = true;
