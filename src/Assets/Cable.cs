@@ -7,7 +7,7 @@ public class Cable : MonoBehaviour {
 
     public GameObject camera_select;
 
-    Selected function;
+    Selected selected;
 
     public GameObject Electricity;
     public bool Linked;
@@ -37,7 +37,7 @@ public class Cable : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        function = camera_select.GetComponent<Selected>();
+        selected = camera_select.GetComponent<Selected>();
         Sprite_Renderer = this.gameObject.GetComponent<SpriteRenderer>();
         Electricity.renderer.enabled = false;
         Anim = Electricity.GetComponent<Animator>();
@@ -51,11 +51,11 @@ public class Cable : MonoBehaviour {
         {
             this.audio.PlayOneShot(Selected_Audio);
 
-            function.MyFunction();
+            selected.DeselectAll();
 
             select = select_ID;
 
-            function.AfterFunction();
+            selected.ShowSelection();
         }
 
         

@@ -52,7 +52,7 @@ public class Selected : MonoBehaviour {
 		
 	}
 	
-	public void MyFunction()
+	public void DeselectAll()
 	{
 		for(int i = 0; i < cable.Length; i++)
 		{
@@ -61,7 +61,7 @@ public class Selected : MonoBehaviour {
 	
 	}
 	
-	public void AfterFunction()
+	public void ShowSelection()
 	{
 		for(int i = 0; i < cable.Length; i++)
 		{
