@@ -29,11 +29,11 @@ public class Selected : MonoBehaviour {
 	
 	public GameObject Left;
 	
-	private Moves_Left YouLose;
+	private Moves_Left Moves;
 	// Use this for initialization
 	void Start () {
 	
-		YouLose = Left.GetComponent<Moves_Left>();
+		Moves = Left.GetComponent<Moves_Left>();
 	
 		Sprite_Renderer = new SpriteRenderer[Size];
 		
@@ -99,12 +99,12 @@ public class Selected : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		if(YouLose.YouLose)
+		if(Moves.YouLose)
 		{
 			audio.Stop();
 		}
 		
-		if(audio.isPlaying == false && YouLose.YouLose == false)
+		if(audio.isPlaying == false && Moves.YouLose == false)
 		{
 			audio.Play();
 		}
