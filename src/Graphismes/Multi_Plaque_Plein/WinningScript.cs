@@ -6,7 +6,7 @@ public class WinningScript : MonoBehaviour {
 	private AmpouleCollision Ampoule;
 	public float WaitTime;
 	// Joueur en train de jouer le jeu, et ayant atteint un niveau superieur
-	private int CurrentLevel, PlayerPrefabLevel;
+	private int CurrentLevel, PlayerPrefsLevel;
 	public GameObject MovesLeft;
 	public GameObject Timer;
 	private Moves_Left left;
@@ -40,7 +40,7 @@ public class WinningScript : MonoBehaviour {
 		Win_Renderer = new SpriteRenderer[Win.Length];
 		Win_Animator = new Animator[Win.Length -1];
 		Ampoule = gameObject.GetComponent <AmpouleCollision> ();
-		PlayerPrefabLevel = PlayerPrefs.GetInt ("Levels");
+		PlayerPrefsLevel = PlayerPrefs.GetInt ("Levels");
 		CurrentLevel = Application.loadedLevel;
 		// Garder en memoire le meilleur score absolu
 		OldScore = PlayerPrefs.GetInt (CurrentLevel.ToString ());
@@ -75,8 +75,8 @@ public class WinningScript : MonoBehaviour {
 	IEnumerator SlowAction()
 	{
 		//Si l'utilisateur est rendu au niveau suivant en en re-jouant le niveau ou il était, le bouton continuer ne fonctionne plus
-		if (CurrentLevel >= PlayerPrefabLevel) {
-			//Player prefab level augmente le nombre de niveau disponible lors du gagner pour le jeu au complet
+		if (CurrentLevel >= PlayerPrefsLevel) {
+			//PlayerPrefs "Levels" augmente le nombre de niveau disponible lors du gagner pour le jeu au complet
 			PlayerPrefs.SetInt ("Levels", Application.loadedLevel+1);
 		}
 		/*Le Best Score s'incremente seulement si le client depasse le meilleur score, pas en normal
