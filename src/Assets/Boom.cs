@@ -37,7 +37,7 @@ public class Boom : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < AnimBoom.Length; i++)
         {
             AnimBoom[i] = boomObjects[i].GetComponent<Animator>();
             BoomObjectsRenderer[i] = boomObjects[i].GetComponent<SpriteRenderer>();
@@ -77,14 +77,14 @@ public class Boom : MonoBehaviour {
 
                 Controllerout.boom = true;
                 
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < AnimBoom.Length; i++)
                 {
                     AnimBoom[i].SetBool("Boom", true);
                 }
 
                 yield return new WaitForSeconds(0.9f);
                 
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < BoomObjectsRenderer.Length; i++)
                 {
                     BoomObjectsRenderer[i].enabled = false;
                 }
@@ -108,14 +108,14 @@ public class Boom : MonoBehaviour {
 
                 Controllerscript.boom = true;
 
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < AnimBoom.Length; i++)
                 {
                     AnimBoom[i].SetBool("Boom", true);
                 }
 
                 yield return new WaitForSeconds(0.9f);
 
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < BoomObjectsRenderer.Length; i++)
                 {
                     BoomObjectsRenderer[i].enabled = false;
                 }
