@@ -16,6 +16,7 @@ public class Pause : MonoBehaviour
 	CircleCollider2D Pause_Circle;
 	Animator[] Pause_Animator;
 	public AudioClip Pause_Audio;
+	bool Pausing;
 
 	void Start()
 	{
@@ -44,9 +45,12 @@ public class Pause : MonoBehaviour
 
 	IEnumerator SlowAction()
 	{
+		if (Pausing) yield break;
+		Pausing = true;
 		PauseRenderer.sprite = PauseClicked;
 
 		yield return new WaitForSeconds (0.3f);
+		Pausing = false;
 		audio.PlayOneShot(Pause_Audio);
 		BG_Blured.enabled = true;
 		PauseRenderer.sprite = PauseNotClick;
